@@ -1,9 +1,7 @@
 using Data;
-using Microsoft.ApplicationBlocks.Data;
 using System;
 using System.Data;
 using System.Net.Mail;
-using TTUtils;
 
 namespace DataLayer
 {
